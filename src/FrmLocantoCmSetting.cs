@@ -151,7 +151,7 @@ namespace Obsalin
 
                     if(!string.IsNullOrEmpty(this.FilterPhoneInitial.Text))
                     {
-                        var data = this.FilterPhoneInitial.Text.Split("ऀ", StringSplitOptions.None);
+                        var data = this.FilterPhoneInitial.Text.Split(new[] { "ऀ" }, StringSplitOptions.None);
                         var data_new = new List<string>();
                         foreach (var str in data) data_new.Add(init + str + "NUMERO");
                         text = string.Join("̀", data_new);
