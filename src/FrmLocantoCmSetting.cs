@@ -126,7 +126,7 @@ namespace Obsalin
             this.LblOptions.Text = trans.Options;
             this.IsSaveOnlyHasPhone.Text = trans.IsSaveOnlyHasPhone;
             this.LblInterval.Text = trans.Interval;
-            this.LblIntervalList.Text = trans.GetDetail;
+            this.LblIntervalList.Text = trans.GetList;
             this.LblIntervalNextPage.Text = trans.NextPage;
             this.LblIntervalDetail.Text = trans.GetDetail;
             this.LblSecond1.Text = trans.Seconds;

@@ -138,6 +138,7 @@ public class FrmLocantoCmSettingTests
                 Assert.Equal("Filtres", Text(form, "TabFilters"));
                 Assert.Equal("Connexion", Text(form, "LblLogin"));
                 Assert.Equal("Réinitialiser", Text(form, "BtnReset"));
+                Assert.NotEqual(Text(form, "LblIntervalDetail"), Text(form, "LblIntervalList"));
                 Assert.Contains(form, App.TranslateForms);
             }
             finally { CT.Current = english; }
