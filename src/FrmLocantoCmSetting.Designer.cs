@@ -56,7 +56,7 @@ namespace Obsalin
             Controls.Add(Tab1);
             ClientSize = new Size(470, 445);
 
-            Load += FrmInstagramSetting_Load;
+            Load += FrmLocantoCmSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

@@ -68,7 +68,7 @@ namespace Obsalin
             if(SdhInit) SetFilterPhoneInitial();
         }
 
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmLocantoCmSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Cfg);
 
