@@ -26,17 +26,17 @@ namespace Obsalin
             LblInterval = new UILabel { Location = new Point(10, 250), AutoSize = true };
             LblIntervalList = new UILabel { Location = new Point(20, 278), AutoSize = true };
             IntervalListMin = new UITextBox { Location = new Point(150, 275), Width = 50 };
-            uiLabel11 = new UILabel { Location = new Point(205, 278), AutoSize = true, Text = "-" };
+            LblIntervalListDash = new UILabel { Location = new Point(205, 278), AutoSize = true, Text = "-" };
             IntervalListMax = new UITextBox { Location = new Point(220, 275), Width = 50 };
             LblSecond1 = new UILabel { Location = new Point(275, 278), AutoSize = true };
             LblIntervalNextPage = new UILabel { Location = new Point(20, 308), AutoSize = true };
             IntervalNextPageMin = new UITextBox { Location = new Point(150, 305), Width = 50 };
-            uiLabel7 = new UILabel { Location = new Point(205, 308), AutoSize = true, Text = "-" };
+            LblIntervalNextPageDash = new UILabel { Location = new Point(205, 308), AutoSize = true, Text = "-" };
             IntervalNextPageMax = new UITextBox { Location = new Point(220, 305), Width = 50 };
             LblSecond2 = new UILabel { Location = new Point(275, 308), AutoSize = true };
             LblIntervalDetail = new UILabel { Location = new Point(20, 338), AutoSize = true };
             IntervalDetailMin = new UITextBox { Location = new Point(150, 335), Width = 50 };
-            uiLabel1 = new UILabel { Location = new Point(205, 338), AutoSize = true, Text = "-" };
+            LblIntervalDetailDash = new UILabel { Location = new Point(205, 338), AutoSize = true, Text = "-" };
             IntervalDetailMax = new UITextBox { Location = new Point(220, 335), Width = 50 };
             LblSecond3 = new UILabel { Location = new Point(275, 338), AutoSize = true };
             BtnReset = new UISymbolButton { Location = new Point(20, 375), Size = new Size(160, 30) };
@@ -48,9 +48,9 @@ namespace Obsalin
             TabOptions.Controls.AddRange(new Control[] {
                 LblLogin, LblUsername, Username, LblPassword, Password,
                 LblOptions, IsSaveOnlyHasPhone, LblPhoneFormat, PhoneFormat, LblFilterPhoneInitial, FilterPhoneInitial, FilterPhoneInitialInfo,
-                LblInterval, LblIntervalList, IntervalListMin, uiLabel11, IntervalListMax, LblSecond1,
-                LblIntervalNextPage, IntervalNextPageMin, uiLabel7, IntervalNextPageMax, LblSecond2,
-                LblIntervalDetail, IntervalDetailMin, uiLabel1, IntervalDetailMax, LblSecond3, BtnReset });
+                LblInterval, LblIntervalList, IntervalListMin, LblIntervalListDash, IntervalListMax, LblSecond1,
+                LblIntervalNextPage, IntervalNextPageMin, LblIntervalNextPageDash, IntervalNextPageMax, LblSecond2,
+                LblIntervalDetail, IntervalDetailMin, LblIntervalDetailDash, IntervalDetailMax, LblSecond3, BtnReset });
             TabFilters.Controls.AddRange(new Control[] { LblFilterUrls, FilterUrls });
             Tab1.TabPages.AddRange(new[] { TabOptions, TabFilters });
             Controls.Add(Tab1);
