@@ -38,9 +38,5 @@ namespace Obsalin
     public OlxShowroomAddress showroom_address { get; set; }
 
     public string verification_status { get; set; }
-
-    public OlxUserData()
-    {
-    }
   }
 }
